@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using AlriMex;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+// One window and one graphics device at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AlriMex.Tests
+{
+    /// <summary>
+    /// A real Game1, started and run frame by frame as Game.Run would; its private fields are
+    /// read and set by reflection, and keys are pressed through MonoGame's Keyboard.SetKeys.
+    /// </summary>
+    sealed class Partita : IDisposable
+    {
+        public readonly Game1 gioco = new Game1();
+
+        public Partita()
+        {
+            Tasti();
+            gioco.RunOneFrame();
+        }
+
+        public T Campo<T>(string nome) =>
+            (T)typeof(Game1).GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(gioco);
+
+        public void Imposta(string nome, object valore) =>
+            typeof(Game1).GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(gioco, valore);
+
+        public Giocatore giocatore => Campo<Giocatore>("giocatore");
+
+        public void Frame(int quanti = 1)
+        {
+            for (int i = 0; i < quanti; i++)
+                gioco.RunOneFrame();
+        }
+
+        public static void Tasti(params Keys[] tasti) =>
+            typeof(Keyboard).GetMethod("SetKeys", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new List<Keys>(tasti) });
+
+        public void Dispose()
+        {
+            Tasti();
+            gioco.Dispose();
+        }
+    }
+}
