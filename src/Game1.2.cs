@@ -252,15 +252,14 @@ namespace AlriMex
                             band.posizione.X,
                             band.posizione.Y);
                     }
-
-                    // This hazard check sits inside the flag loop, so it runs once per flag.
-                    foreach (pericolo p in pericoli)
-                        if (RettAppoggio.toccaAlto(giocatore.rect, p.rettangolo))
-                        {
-                            giocatore.vite = giocatore.vite - 1;
-                            giocatore.posizione = nuovaPosiz;
-                        }
                 }
+
+                foreach (pericolo p in pericoli)
+                    if (RettAppoggio.toccaAlto(giocatore.rect, p.rettangolo))
+                    {
+                        giocatore.vite = giocatore.vite - 1;
+                        giocatore.posizione = nuovaPosiz;
+                    }
 
                 foreach (nemici1 N in nemici)
                 {
@@ -274,8 +273,7 @@ namespace AlriMex
 
                    N.colore = Color.Red;
                 }
-                // Equality test: lives that skip past zero would not end the game.
-                if (giocatore.vite == 0)
+                if (giocatore.vite <= 0)
                 {
                     vte = false;
                 }
@@ -302,8 +300,13 @@ namespace AlriMex
         {
             GraphicsDevice.Clear(Color.CornflowerBlue);
 
-            // Everything, including the pause overlay and game-over image, is drawn in world space
-            // through the camera transform.
+            // The scrolling background panels stand in screen space, behind everything.
+            spriteBatch.Begin();
+            sfondo1.Draw(spriteBatch);
+            sfondo2.Draw(spriteBatch);
+            spriteBatch.End();
+
+            // The level is drawn in world space through the camera transform.
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend,
                 null, null, null, null,
                         camera.Trasforma);
@@ -356,16 +359,26 @@ namespace AlriMex
                     SV.Draw(gameTime,spriteBatch);
                 }
 
+            foreach(pericolo p in pericoli)
+                p.Draw(spriteBatch);
+
+            // Platforms and the player are drawn last in the world.
+            foreach (piatta p in piattaforme)
+                p.Draw(spriteBatch);
+
+            giocatore.Draw(gameTime, spriteBatch);
+
+            spriteBatch.End();
+
+            // The pause menu and the game-over picture stand in screen space on top of the scene,
+            // where pulsanti tests the mouse.
+            spriteBatch.Begin();
             if(paus) 
             {
                 spriteBatch.Draw(pausaTexture, pausaRett, Color.White);
                 gioca.Draw(spriteBatch);
                 esci.Draw(spriteBatch);
             }
-                
-
-            foreach(pericolo p in pericoli)
-                p.Draw(spriteBatch);
 
             if (!vte)
             {
@@ -373,15 +386,6 @@ namespace AlriMex
                     persoRect,
                     Color.White);
             }
-
-
-            // Platforms and the player are drawn last, so they appear above the pause menu and
-            // game-over image.
-            foreach (piatta p in piattaforme)
-                p.Draw(spriteBatch);
-
-            giocatore.Draw(gameTime, spriteBatch);
-
             spriteBatch.End();
             base.Draw(gameTime);
         }

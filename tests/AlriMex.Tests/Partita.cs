@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using AlriMex;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -34,8 +35,22 @@ namespace AlriMex.Tests
 
         public void Frame(int quanti = 1)
         {
+            // Cleared first so that each frame is exactly one Update and one Draw.
             for (int i = 0; i < quanti; i++)
+            {
+                gioco.ResetElapsedTime();
                 gioco.RunOneFrame();
+            }
+        }
+
+        /// <summary>Draws a frame as Game1.Draw does and reads one pixel of the screen.</summary>
+        public Color Schermo(int x, int y)
+        {
+            typeof(Game1).GetMethod("Draw", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(gioco, new object[] { new GameTime() });
+            Color[] pixel = new Color[1];
+            gioco.GraphicsDevice.GetBackBufferData(new Rectangle(x, y, 1, 1), pixel, 0, 1);
+            return pixel[0];
         }
 
         public static void Tasti(params Keys[] tasti) =>
