@@ -53,6 +53,20 @@ namespace AlriMex.Tests
             return pixel[0];
         }
 
+        /// <summary>The pixel on screen where the camera shows the world point (x, y).</summary>
+        public Color Mondo(float x, float y)
+        {
+            Vector2 punto = Vector2.Transform(new Vector2(x, y), Campo<Camera>("camera").Trasforma);
+            return Schermo((int)punto.X, (int)punto.Y);
+        }
+
+        /// <summary>Puts the player at (x, y), standing still.</summary>
+        public void Metti(float x, float y)
+        {
+            giocatore.posizione = new Vector2(x, y);
+            giocatore.velocita = Vector2.Zero;
+        }
+
         public static void Tasti(params Keys[] tasti) =>
             typeof(Keyboard).GetMethod("SetKeys", BindingFlags.NonPublic | BindingFlags.Static)
                 .Invoke(null, new object[] { new List<Keys>(tasti) });
