@@ -137,17 +137,17 @@ namespace AlriMex
             stelle.Add(new stella(Content.Load<Texture2D>("stelle"), new Vector2(200, 12630)));
             stellaVerde.Add(new stelleVerdi(Content.Load<Texture2D>("stellaVerde"), new Vector2(260, 12630)));
             stelleBlu.Add(new stellaBlu(Content.Load<Texture2D>("stellaBlu"), new Vector2(320, 12630)));
-            foreach (Vector2 posizione in new[] { new Vector2(475, 12550), new Vector2(1180, 12630),
+            foreach (Vector2 posizione in new[] { new Vector2(475, 12550), new Vector2(950, 12630),
                 new Vector2(1297, 12580), new Vector2(1550, 12630), new Vector2(1650, 12630), new Vector2(2300, 12380) })
                 stellaRossa.Add(new stelleRosse(Content.Load<Texture2D>("stellaRossa"), posizione));
 
             voli.Add(new vola(Content.Load<Texture2D>("vola"), new Vector2(1750, 12590)));
             foreach (Vector2 posizione in new[] { new Vector2(1950, 12590), new Vector2(2100, 12510), new Vector2(2250, 12430) })
                 compa.Add(new compari(Content.Load<Texture2D>("vola"), posizione));
-            nemici.Add(new nemici1(new Vector2(1000, 12620), 60));
+            nemici.Add(new nemici1(new Vector2(1150, 12620), 60));
             // The first flag touches the player at the spawn, so it is the first respawn point.
             bandiere.Add(new bandiera(Content.Load<Texture2D>("bandiera"), new Vector2(50, 12630)));
-            bandiere.Add(new bandiera(Content.Load<Texture2D>("bandiera"), new Vector2(1100, 12630)));
+            bandiere.Add(new bandiera(Content.Load<Texture2D>("bandiera"), new Vector2(560, 12630)));
 
             foreach (stella Stel in stelle)
                 Stel.Load(Content);
