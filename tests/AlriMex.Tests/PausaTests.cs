@@ -33,20 +33,21 @@ namespace AlriMex.Tests
         [Fact]
         public void EsciEdEscChiudonoIlGioco()
         {
-            using var partita = new Partita();
-            bool chiuso = false;
-            partita.gioco.Exiting += (s, e) => chiuso = true;
-            partita.Imposta("paus", true);
-            partita.Campo<pulsanti>("esci").clickato = true;
-            partita.Frame();
-            Assert.True(chiuso);
-
-            using var altra = new Partita();
-            chiuso = false;
-            altra.gioco.Exiting += (s, e) => chiuso = true;
-            Partita.Tasti(Keys.Escape);
-            altra.Frame();
-            Assert.True(chiuso);
+            foreach (bool conEsc in new[] { false, true })
+            {
+                using var partita = new Partita();
+                bool chiuso = false;
+                partita.gioco.Exiting += (s, e) => chiuso = true;
+                if (conEsc)
+                    Partita.Tasti(Keys.Escape);
+                else
+                {
+                    partita.Imposta("paus", true);
+                    partita.Campo<pulsanti>("esci").clickato = true;
+                }
+                partita.Frame();
+                Assert.True(chiuso);
+            }
         }
 
         [Fact]
