@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using AlriMex;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -25,11 +24,12 @@ namespace AlriMex.Tests
             gioco.RunOneFrame();
         }
 
-        public T Campo<T>(string nome) =>
-            (T)typeof(Game1).GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(gioco);
+        static FieldInfo Campo(string nome) =>
+            typeof(Game1).GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
 
-        public void Imposta(string nome, object valore) =>
-            typeof(Game1).GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(gioco, valore);
+        public T Campo<T>(string nome) => (T)Campo(nome).GetValue(gioco);
+
+        public void Imposta(string nome, object valore) => Campo(nome).SetValue(gioco, valore);
 
         public Giocatore giocatore => Campo<Giocatore>("giocatore");
 

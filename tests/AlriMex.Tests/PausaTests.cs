@@ -80,8 +80,7 @@ namespace AlriMex.Tests
             Assert.Equal(2, partita.Campo<List<bandiera>>("bandiere").Count);
             Giocatore giocatore = partita.giocatore;
             pericolo buca = partita.Campo<List<pericolo>>("pericoli")[0];
-            giocatore.posizione = new Vector2(buca.rettangolo.X + 10, buca.rettangolo.Y - 46);
-            giocatore.velocita = Vector2.Zero;
+            partita.Metti(buca.rettangolo.X + 10, buca.rettangolo.Y - 46);
 
             partita.Frame();
             Assert.Equal(4, giocatore.vite);
