@@ -34,7 +34,9 @@ namespace AlriMex
                 }
                 
 
-                giocatore.Update(gameTime,effetto);
+                // Once the last life is lost the player no longer moves or reads input.
+                if (vte)
+                    giocatore.Update(gameTime,effetto);
 
                 foreach (nemici1 N in nemici)
                     N.Update(gameTime);

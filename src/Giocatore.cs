@@ -75,17 +75,18 @@ namespace AlriMex
                     animazioneGiocatore.PlayAnimazione(Salto);
                 }
             }
-            // Holding Q or E starts the attack animation again every frame. PlayAnimazione ignores
-            // a repeat of the current animation, so the attack plays on without restarting.
+            // The attack flag stays set while Q or E is held, so on the next frames the block above
+            // is skipped and the attack plays on without restarting; it clears on release.
             if (Keyboard.GetState().IsKeyDown(Keys.Q) || Keyboard.GetState().IsKeyDown(Keys.E))
             {
                 atk = true;
             }
+            else
+                atk = false;
             if (atk)
             {
                 animGameTimeStart = gameTime;
                 animazioneGiocatore.PlayAnimazione(attacco);
-                atk = false;
             }
         }
         void Input(GameTime gameTime, Song effetto)

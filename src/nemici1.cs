@@ -83,10 +83,10 @@ namespace AlriMex
         {
             if (RettAppoggio.toccaAlto(rettangolo, nuovoRect))
             {
-                // Only the rectangle is moved here, not posizione, so the snap lasts only until
-                // the next Update rebuilds the box. Zeroing velocity is what actually stops the
-                // fall.
+                // The box and posizione are both set on the tile's top, so a fast fall does not
+                // leave the enemy sunk into it; zeroing velocity stops the fall.
                 rettangolo.Y = nuovoRect.Y - rettangolo.Height;
+                posizione.Y = rettangolo.Y;
                 velocita.Y = 0;
                 salto = false;
             }

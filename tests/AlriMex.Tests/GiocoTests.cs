@@ -37,15 +37,23 @@ namespace AlriMex.Tests
         }
 
         [Fact]
-        public void QMostraLAttacco()
+        public void QMostraLAttaccoCheProsegueSenzaGravita()
         {
             using var partita = new Partita();
+            Giocatore giocatore = partita.giocatore;
+            partita.Metti(300, 12400);
             Partita.Tasti(Keys.Q);
             partita.Frame();
-            Assert.Equal("attacco", partita.giocatore.animazioneGiocatore.Animation.Texture.Name);
+            Assert.Equal("attacco", giocatore.animazioneGiocatore.Animation.Texture.Name);
+            // Held down, the attack runs on through its frames, and gravity leaves the fall speed be.
+            float caduta = giocatore.velocita.Y;
+            partita.Frame(15);
+            Assert.True(giocatore.animazioneGiocatore.FrameIntex > 0);
+            Assert.Equal(caduta, giocatore.velocita.Y);
+            // The flag set while Q was held is cleared on the first frame after release.
             Partita.Tasti();
-            partita.Frame();
-            Assert.Equal("stato", partita.giocatore.animazioneGiocatore.Animation.Texture.Name);
+            partita.Frame(2);
+            Assert.Equal("stato", giocatore.animazioneGiocatore.Animation.Texture.Name);
         }
 
         [Fact]
@@ -137,6 +145,12 @@ namespace AlriMex.Tests
             Assert.Equal(partenza - 120, nemico.posizione.X, 4f);
             partita.Frame(62);
             Assert.Equal(-2, nemico.velocita.X);
+
+            // Falling at full speed, it lands standing on the floor's top, not sunk into it.
+            nemico.posizione.Y = 12603;
+            nemico.velocita.Y = 10;
+            partita.Frame(5);
+            Assert.Equal(12672 - 46, nemico.posizione.Y);
         }
 
         [Fact]
