@@ -23,11 +23,11 @@ namespace AlriMex
 
             // While paused, none of the world below is advanced, so the game state freezes until
             // Play is clicked.
-            if (!paus)
+            if (!pausa)
             {
                 if (Keyboard.GetState().IsKeyDown(Keys.P))
                 {
-                    paus=true;
+                    pausa=true;
                     // Cleared so a click left over from the last pause does not resume the game on
                     // the next frame.
                     gioca.clickato = false;
@@ -35,7 +35,7 @@ namespace AlriMex
                 
 
                 // Once the last life is lost the player no longer moves or reads input.
-                if (vte)
+                if (vivo)
                     giocatore.Update(gameTime,effetto);
 
                 foreach (nemici1 N in nemici)
@@ -277,15 +277,15 @@ namespace AlriMex
                 }
                 if (giocatore.vite <= 0)
                 {
-                    vte = false;
+                    vivo = false;
                 }
 
             }
-            else if (paus)
+            else if (pausa)
             {
                 // Button clicks are read before the buttons update, so they act on the state from
                 // the previous frame.
-                if (gioca.clickato) paus = false;
+                if (gioca.clickato) pausa = false;
                 if (esci.clickato) Exit();
                 gioca.Update(stato);
                 esci.Update(stato);
@@ -315,7 +315,7 @@ namespace AlriMex
             
             // This first overlay is covered by the scene drawn after it; the second one below is
             // what stays visible.
-            if(paus)
+            if(pausa)
             {
                 spriteBatch.Draw(pausaTexture, pausaRett, Color.White);
                 gioca.Draw(spriteBatch);
@@ -375,14 +375,14 @@ namespace AlriMex
             // The pause menu and the game-over picture stand in screen space on top of the scene,
             // where pulsanti tests the mouse.
             spriteBatch.Begin();
-            if(paus) 
+            if(pausa) 
             {
                 spriteBatch.Draw(pausaTexture, pausaRett, Color.White);
                 gioca.Draw(spriteBatch);
                 esci.Draw(spriteBatch);
             }
 
-            if (!vte)
+            if (!vivo)
             {
                 spriteBatch.Draw(perso,
                     persoRect,

@@ -40,14 +40,14 @@ namespace AlriMex
         Texture2D perso;
         Rectangle persoRect;
         /// <summary>
-        /// Starts true; the other state flags start false.
+        /// True until the last life is lost; then the player stops and the game-over picture shows.
         /// </summary>
-        bool vte=true;
+        bool vivo=true;
         public Vector2 nuovaPosiz;
         List<vola> voli=new List<vola>();
         Texture2D pausaTexture;
         Rectangle pausaRett;
-        bool paus = false;
+        bool pausa = false;
         List<rampi> rampa = new List<rampi>();
         List<nemici1> nemici=new List<nemici1>();
         List<bandiera> bandiere = new List<bandiera>();

@@ -21,12 +21,12 @@ namespace AlriMex.Tests
 
             Vector2 ferma = nemico.posizione;
             partita.Frame(10);
-            Assert.True(partita.Campo<bool>("paus"));
+            Assert.True(partita.Campo<bool>("pausa"));
             Assert.Equal(ferma, nemico.posizione);
 
             gioca.clickato = true;
             partita.Frame(5);
-            Assert.False(partita.Campo<bool>("paus"));
+            Assert.False(partita.Campo<bool>("pausa"));
             Assert.NotEqual(ferma, nemico.posizione);
         }
 
@@ -42,7 +42,7 @@ namespace AlriMex.Tests
                     Partita.Tasti(Keys.Escape);
                 else
                 {
-                    partita.Imposta("paus", true);
+                    partita.Imposta("pausa", true);
                     partita.Campo<pulsanti>("esci").clickato = true;
                 }
                 partita.Frame();
@@ -62,14 +62,14 @@ namespace AlriMex.Tests
             Assert.Equal(new Color(0xb0, 0xd8, 0xf0), partita.Schermo(400, 20));
 
             // The camera is far from the level's top-left corner; the menu is still on screen.
-            partita.Imposta("paus", true);
+            partita.Imposta("pausa", true);
             partita.Frame();
             Assert.Equal(new Color(0x20, 0x20, 0x40), partita.Schermo(400, 250));
             Assert.Equal(new Color(0x40, 0xc0, 0x40), partita.Schermo(400, 190));
             Assert.Equal(new Color(0xc0, 0x40, 0x40), partita.Schermo(400, 310));
 
-            partita.Imposta("paus", false);
-            partita.Imposta("vte", false);
+            partita.Imposta("pausa", false);
+            partita.Imposta("vivo", false);
             Assert.Equal(Color.Black, partita.Schermo(400, 250));
         }
 
@@ -85,7 +85,7 @@ namespace AlriMex.Tests
             partita.Frame();
             Assert.Equal(4, giocatore.vite);
             Assert.Equal(partita.Campo<Vector2>("nuovaPosiz"), giocatore.posizione);
-            Assert.True(partita.Campo<bool>("vte"));
+            Assert.True(partita.Campo<bool>("vivo"));
         }
 
         [Fact]
@@ -101,7 +101,7 @@ namespace AlriMex.Tests
 
             partita.Frame();
             Assert.Equal(-1, giocatore.vite);
-            Assert.False(partita.Campo<bool>("vte"));
+            Assert.False(partita.Campo<bool>("vivo"));
         }
     }
 }
