@@ -30,7 +30,7 @@ namespace AlriMex
 
         GameTime animGameTimeStart;
 
-        bool atk = false, corso = false;
+        bool atk = false, sinistra = false;
 
         public Vector2 Posizione
         {
@@ -96,15 +96,15 @@ namespace AlriMex
                 // The speed scales with frame time: at 60 fps, about 16.7 ms, this gives roughly
                 // 4.2 pixels per frame.
                 velocita.X = (float)gameTime.ElapsedGameTime.TotalMilliseconds / 4;
-                corso = false;
+                sinistra = false;
             }
 
             else if (Keyboard.GetState().IsKeyDown(Keys.Left))
             {
                 velocita.X = -(float)gameTime.ElapsedGameTime.TotalMilliseconds / 4;
-                // corso remembers facing left, so Draw can keep the sprite flipped while the
+                // sinistra remembers facing left, so Draw can keep the sprite flipped while the
                 // player stands still.
-                corso = true;
+                sinistra = true;
             }
             else
                 velocita.X = 0;
@@ -162,7 +162,7 @@ namespace AlriMex
             else if (velocita.X < 0)
                 effetto = SpriteEffects.FlipHorizontally;
             // Standing still after moving left keeps the sprite facing left.
-            if (velocita.X == 0 && corso)
+            if (velocita.X == 0 && sinistra)
                 effetto = SpriteEffects.FlipHorizontally;
             animazioneGiocatore.Draw(gameTime, spriteBatch, posizione, effetto);
         }
