@@ -322,7 +322,7 @@ namespace AlriMex
                 esci.Draw(spriteBatch);
             }
 
-            sfndo.Draw(spriteBatch);
+            mappaSfondo.Draw(spriteBatch);
 
             mappa.Draw(spriteBatch);
 

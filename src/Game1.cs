@@ -28,7 +28,7 @@ namespace AlriMex
         List<stelleVerdi> stellaVerde = new List<stelleVerdi>();
         List<stelleRosse> stellaRossa = new List<stelleRosse>();
         //------------------(SFONDO)--------------------
-        sfnd sfndo;
+        MappaSfondo mappaSfondo;
         //-------------(GIOCATORE)---------------
         Giocatore giocatore;
         Camera camera;
@@ -75,7 +75,7 @@ namespace AlriMex
         protected override void Initialize()
         {
             mappa = new Mappa();
-            sfndo = new sfnd();
+            mappaSfondo = new MappaSfondo();
             giocatore = new Giocatore();
 
             // The camera is built from the current viewport, which follows the 800×500 back buffer
@@ -112,7 +112,7 @@ namespace AlriMex
             livello[10, 197] = 2;
             livello[20, 198] = 0;
             mappa.genera(livello, 64);
-            sfndo.genera(fondale, 64);
+            mappaSfondo.genera(fondale, 64);
 
             giocatore.Load(Content);
 

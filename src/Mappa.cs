@@ -5,7 +5,8 @@ using Microsoft.Xna.Framework.Graphics;
 namespace AlriMex
 {
     /// <summary>
-    /// Same tile builder as sfnd: non-positive cells are empty, x comes from the first index.
+    /// Same tile builder as MappaSfondo: non-positive cells are empty, x comes from the first
+    /// index.
     /// </summary>
     class Mappa
     {

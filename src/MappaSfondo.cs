@@ -5,9 +5,10 @@ using System.Collections.Generic;
 namespace AlriMex
 {
     /// <summary>
-    /// Builds solid tiles from a grid of values. A value of 0 or less leaves the cell empty.
+    /// Background tile layer, drawn behind the level and never collided. It builds tiles from a grid
+    /// of values; a value of 0 or less leaves the cell empty.
     /// </summary>
-    class sfnd
+    class MappaSfondo
     {
         int LargSprite;
         int larghezza, altezza;
@@ -25,7 +26,7 @@ namespace AlriMex
         {
             get { return altezza; }
         }
-        public sfnd()
+        public MappaSfondo()
         { 
         }
         public void genera(int[,] mappa, int grandezza)
