@@ -19,7 +19,7 @@ namespace AlriMex
         {
             get { return animazione; }
         }
-        public int FrameIntex
+        public int FrameIndex
         {
             get { return indexFrame; }
             set { indexFrame = value; }

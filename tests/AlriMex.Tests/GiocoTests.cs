@@ -48,7 +48,7 @@ namespace AlriMex.Tests
             // Held down, the attack runs on through its frames, and gravity leaves the fall speed be.
             float caduta = giocatore.velocita.Y;
             partita.Frame(15);
-            Assert.True(giocatore.animazioneGiocatore.FrameIntex > 0);
+            Assert.True(giocatore.animazioneGiocatore.FrameIndex > 0);
             Assert.Equal(caduta, giocatore.velocita.Y);
             // The flag set while Q was held is cleared on the first frame after release.
             Partita.Tasti();

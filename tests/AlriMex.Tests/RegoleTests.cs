@@ -90,16 +90,16 @@ namespace AlriMex.Tests
             }
             // A slow tick of 0.35 s catches up three frames; the fourth step wraps to 0.
             Disegna(0.35);
-            Assert.Equal(3, animazione.FrameIntex);
+            Assert.Equal(3, animazione.FrameIndex);
             Disegna(0.1);
-            Assert.Equal(0, animazione.FrameIntex);
+            Assert.Equal(0, animazione.FrameIndex);
             Disegna(0.1);
-            Assert.Equal(1, animazione.FrameIntex);
+            Assert.Equal(1, animazione.FrameIndex);
 
             animazione.PlayAnimazione(quattro);
-            Assert.Equal(1, animazione.FrameIntex);
+            Assert.Equal(1, animazione.FrameIndex);
             animazione.PlayAnimazione(altra);
-            Assert.Equal(0, animazione.FrameIntex);
+            Assert.Equal(0, animazione.FrameIndex);
         }
     }
 }
