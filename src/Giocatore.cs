@@ -122,7 +122,7 @@ namespace AlriMex
         /// Same per-tile resolution as nemici1.Collisione. Landing clears salto, which is what lets
         /// the player jump again.
         /// </summary>
-        public void Collisione(Rectangle nuovoRect, int xOffset, int yOffset)
+        public void Collisione(Rectangle nuovoRect, int larghezza, int altezza)
         {
             if (RettAppoggio.toccaAlto(rect, nuovoRect))
             {
@@ -147,12 +147,12 @@ namespace AlriMex
 
             if (posizione.X < 0)
                 posizione.X = 0;
-            if (posizione.X > xOffset - rect.Width)
-                posizione.X = xOffset - rect.Width;
+            if (posizione.X > larghezza - rect.Width)
+                posizione.X = larghezza - rect.Width;
             if (posizione.Y < 0)
                 velocita.Y = 1;
-            if (posizione.Y > yOffset - rect.Height)
-                posizione.Y = yOffset - rect.Height;
+            if (posizione.Y > altezza - rect.Height)
+                posizione.Y = altezza - rect.Height;
         }
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {

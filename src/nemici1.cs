@@ -76,10 +76,10 @@ namespace AlriMex
                 velocita.Y += 0.4f;
         }
         /// <summary>
-        /// Resolves against one tile rectangle, so the caller runs it once for each tile. xOffset
-        /// and yOffset are the level width and height in pixels.
+        /// Resolves against one tile rectangle, so the caller runs it once for each tile. larghezza
+        /// and altezza are the level width and height in pixels.
         /// </summary>
-        public void Collisione(Rectangle nuovoRect, int xOffset, int yOffset)
+        public void Collisione(Rectangle nuovoRect, int larghezza, int altezza)
         {
             if (RettAppoggio.toccaAlto(rettangolo, nuovoRect))
             {
@@ -108,14 +108,14 @@ namespace AlriMex
 
             if (posizione.X < 0)
                 posizione.X = 0;
-            if (posizione.X > xOffset - rettangolo.Width)
-                posizione.X = xOffset - rettangolo.Width;
+            if (posizione.X > larghezza - rettangolo.Width)
+                posizione.X = larghezza - rettangolo.Width;
             // At the top edge of the level a small downward speed is set instead of clamping, so
             // the enemy falls back in.
             if (posizione.Y < 0)
                 velocita.Y = 1;
-            if (posizione.Y > yOffset - rettangolo.Height)
-                posizione.Y = yOffset - rettangolo.Height;
+            if (posizione.Y > altezza - rettangolo.Height)
+                posizione.Y = altezza - rettangolo.Height;
         }
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
