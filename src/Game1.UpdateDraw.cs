@@ -250,9 +250,7 @@ namespace AlriMex
                     {
                         // Touching a flag stores its position as the respawn point for later
                         // hazard and enemy hits.
-                        nuovaPosiz = new Vector2(
-                            band.posizione.X,
-                            band.posizione.Y);
+                        nuovaPosiz = band.posizione;
                     }
                 }
 

@@ -12,7 +12,7 @@ namespace AlriMex
         Texture2D texture;
         Vector2 posizione;
         Rectangle rettangolo;
-        Color colore = new Color(255, 255, 255);
+        Color colore = Color.White;
         bool giu;
         public bool clickato;
 
@@ -30,7 +30,7 @@ namespace AlriMex
             // ignored.
             mouse = Mouse.GetState();
             rettangolo = new Rectangle((int)posizione.X, (int)posizione.Y, texture.Width, texture.Height);
-            Rectangle mouseRect = new Rectangle((int)mouse.X, (int)mouse.Y, 1, 1);
+            Rectangle mouseRect = new Rectangle(mouse.X, mouse.Y, 1, 1);
             if (mouseRect.Intersects(rettangolo))
             {
                 // The alpha steps by 3. Since 255 is a multiple of 3, it lands exactly on 0 and
