@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 namespace AlriMex
 {
     /// <summary>
-    /// Animated goal flag. Its box uses a 131 by 19 size, while the frames are 34 pixels wide.
+    /// Animated checkpoint flag. Its box uses a 131 by 19 size, while the frames are 34 pixels wide.
     /// </summary>
     class bandiera
     {

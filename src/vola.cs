@@ -6,8 +6,8 @@ using Microsoft.Xna.Framework.Input;
 namespace AlriMex
 {
     /// <summary>
-    /// Animated sprite drawn at a fixed position. Load must run before the first Update, because
-    /// Update hands the loaded animation to the player.
+    /// Lifting platform, animated at a fixed position. Load must run before the first Update,
+    /// because Update plays the loaded animation.
     /// </summary>
     class vola
     {
